@@ -4,6 +4,7 @@ using Id.Core.IdObjects;
 using System.Xml.Serialization;
 using System.IO;
 using Id.Core.Zip;
+using IdObj = Id.Core.IdObjects.IdObj;
 
 namespace Id.Core.ProjectXMLSerializer
 {
@@ -105,7 +106,7 @@ namespace Id.Core.ProjectXMLSerializer
         }
 
         /// <summary>
-        /// Returns 0 on success; otherwise the code from Marshal.GetExceptionCode, so callers must
+        /// Returns 0 on success; otherwise the HRESULT of the exception, so callers must
         /// treat any nonzero value as failure.
         /// </summary>
         private int SaveProject(Project p, string file)
@@ -128,9 +129,9 @@ namespace Id.Core.ProjectXMLSerializer
                     s.Serialize(writer, p, ns);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                returnValue = System.Runtime.InteropServices.Marshal.GetExceptionCode();
+                returnValue = System.Runtime.InteropServices.Marshal.GetHRForException(ex);
             }
             return returnValue;
         }
@@ -145,7 +146,7 @@ namespace Id.Core.ProjectXMLSerializer
             }
             catch (Exception exception)
             {
-                returnValue = System.Runtime.InteropServices.Marshal.GetExceptionCode();
+                returnValue = System.Runtime.InteropServices.Marshal.GetHRForException(exception);
                 exception = exception.InnerException;
             }
 
