@@ -213,7 +213,7 @@ namespace Id.Core.BaseTextField
         /// <summary>
         /// Xml Template
         /// </summary>
-        private string xmlTemplate = "<isqfield name=\" id=\" url=\" type=\" owner=\" aitext=\" />";
+        private string xmlTemplate = "<isqfield name=\"\" id=\"\" url=\"\" type=\"\" owner=\"\" aitext=\"\" />";
         /// <summary>
         /// Xml Node
         /// </summary>

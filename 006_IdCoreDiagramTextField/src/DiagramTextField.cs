@@ -60,9 +60,9 @@ namespace Id.Core.DiagramTextField
         /// <param name="e">Base field arguments</param>
         private void DiagramTextField_BaseTextFieldEntered(object sender, BaseTextFieldEventArgs e)
         {
-            // The type is compared against the lower-cased Dgr enum name, case-sensitively, so
+            // The type is compared against the lower-cased Diagram enum name, case-sensitively, so
             // other field types raise nothing here.
-            if (e.Type == TextFieldType.Dgr.ToString().ToLower())
+            if (e.Type == TextFieldType.Diagram.ToString().ToLower())
                 OnDiagramFieldEntered(e);
         }
 
@@ -73,7 +73,7 @@ namespace Id.Core.DiagramTextField
         /// <param name="e">Base field arguments</param>
         private void DiagramTextField_BaseTextFieldDoubleClicked(object sender, BaseTextFieldEventArgs e)
         {
-            if (e.Type == TextFieldType.Dgr.ToString().ToLower())
+            if (e.Type == TextFieldType.Diagram.ToString().ToLower())
                 OnDiagramDoubleClicked(e);
         }
 
@@ -84,7 +84,7 @@ namespace Id.Core.DiagramTextField
         /// <param name="e">Base field arguments</param>
         private void DiagramTextField_BaseTextFieldClicked(object sender, BaseTextFieldEventArgs e)
         {
-            if (e.Type == TextFieldType.Dgr.ToString().ToLower())
+            if (e.Type == TextFieldType.Diagram.ToString().ToLower())
                 OnDiagramClicked(e);
         }
 

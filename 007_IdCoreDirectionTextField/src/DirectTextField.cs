@@ -38,8 +38,8 @@ namespace Id.Core.DirectionTextField
         {
             // The base class raises these events for every kind of field, so only a field whose
             // type string exactly matches the lowercased enum name is passed on. The comparison is
-            // case-sensitive, so a type stored as "DirectTextField" would be ignored.
-            if (e.Type == TextFieldType.DIRECTTEXTFIELD.ToString().ToLower())
+            // case-sensitive, so a type stored as "Direction" would be ignored.
+            if (e.Type == TextFieldType.Direction.ToString().ToLower())
                 OnDirectTextFieldEntered(e);
         }
 
@@ -50,7 +50,7 @@ namespace Id.Core.DirectionTextField
         /// <param name="e"></param>
         private void DirectTextField_BaseTextFieldCreated(object sender, BaseTextFieldEventArgs e)
         {
-            if (e.Type == TextFieldType.DIRECTTEXTFIELD.ToString().ToLower())
+            if (e.Type == TextFieldType.Direction.ToString().ToLower())
                 OnDirectTextFieldCreated(e);
         }
 
@@ -66,7 +66,7 @@ namespace Id.Core.DirectionTextField
         private void DirectTextField_BaseTextFieldClicked(object sender, BaseTextFieldEventArgs e)
         {
             // Same type filter as the Entered handler; any other field kind is dropped silently.
-            if (e.Type == TextFieldType.DIRECTTEXTFIELD.ToString().ToLower())
+            if (e.Type == TextFieldType.Direction.ToString().ToLower())
                 OnDirectTextFieldClicked(e);
         }
 
@@ -78,7 +78,7 @@ namespace Id.Core.DirectionTextField
         private void DirectTextField_BaseTextFieldDoubleClicked(object sender, BaseTextFieldEventArgs e)
         {
             // Same type filter as the Entered handler; any other field kind is dropped silently.
-            if (e.Type == TextFieldType.DIRECTTEXTFIELD.ToString().ToLower())
+            if (e.Type == TextFieldType.Direction.ToString().ToLower())
                 OnDirectTextFieldDoubleClicked(e);
 
         }

@@ -35,16 +35,17 @@ namespace Id.Core.IsqTextField
 
         private void IsqTextField_BaseTextFieldEntered(object sender, BaseTextFieldEventArgs e)
         {
-            // The event type is a lowercase string, so each enum name is lowercased before
-            // comparing, e.g. topic becomes "topic". Only topic and web fields are passed on to
-            // the host; other types are dropped here.
-            if (e.Type == BaseTextField.BaseTextField.TextFieldType.topic.ToString().ToLower() || e.Type == BaseTextField.BaseTextField.TextFieldType.web.ToString().ToLower())
+            // A topic's type is a lowercase string, so the enum name is lowercased before
+            // comparing: Topic becomes "topic". A hyperlink's type is the enum name as the base
+            // sets it, "HyperLink". Only topic and hyperlink fields are passed on to the host;
+            // other types are dropped here.
+            if (e.Type == BaseTextField.BaseTextField.TextFieldType.Topic.ToString().ToLower() || e.Type == BaseTextField.BaseTextField.TextFieldType.HyperLink.ToString())
                 OnIsqTextFieldEntered(e);
         }
 
         private void IsqTextField_BaseTextFieldCreated(object sender, BaseTextFieldEventArgs e)
         {
-            if (e.Type == BaseTextField.BaseTextField.TextFieldType.topic.ToString().ToLower())
+            if (e.Type == BaseTextField.BaseTextField.TextFieldType.Topic.ToString().ToLower())
                 OnIsqTextFieldCreated(e);
         }
 
@@ -88,7 +89,7 @@ namespace Id.Core.IsqTextField
         }
         public void AddIsqTextField()
         {
-            // This literal must equal the lowercased TextFieldType.topic name, or the created
+            // This literal must equal the lowercased TextFieldType.Topic name, or the created
             // handler will not recognise the new field.
             CreateTextField("topic");
         }
