@@ -559,7 +559,7 @@ namespace Id.Core.FileHandler
 			{
 				// The exception code goes into the message caption and the Finished event with
 				// mode "open", so listeners can tell failed opens from saves.
-				int error = Marshal.GetExceptionCode();
+				int error = Marshal.GetHRForException(ex);
 				Form form		= new Form();
 				form.TopMost	= true;
 				MessageBox.Show(form, ex.Message, Application.ProductName + ":" + error.ToString(),
@@ -627,11 +627,11 @@ namespace Id.Core.FileHandler
 				
 			}
 
-			catch(Exception)
+			catch(Exception ex)
 			{
 				// Any exception is turned into a code here, so SaveProject never throws to its
 				// callers, and they check only for 0.
-				result = Marshal.GetExceptionCode();
+				result = Marshal.GetHRForException(ex);
 				this.m_TextControl.Refresh();
 			}
 
@@ -759,6 +759,20 @@ namespace Id.Core.FileHandler
 		/// </summary>
 		public void UpdateMenu()
 		{
+			// One item per recent file, in the list's order, so an item's position matches its
+			// index in FileList; the separator and the clear item come after them.
+			m_ClientMenu.DropDownItems.Clear();
+			foreach (string file in FileList)
+			{
+				ToolStripMenuItem itm = new ToolStripMenuItem(file);
+				itm.Tag = file;
+				itm.Click += new EventHandler(mnuItm_Click);
+				m_ClientMenu.DropDownItems.Add(itm);
+			}
+			m_ClientMenu.DropDownItems.Add(new ToolStripSeparator());
+			ToolStripMenuItem clearListItm = new ToolStripMenuItem("Clear List");
+			clearListItm.Click += new EventHandler(clearListItm_Click);
+			m_ClientMenu.DropDownItems.Add(clearListItm);
 		}
 		private void UpdateFilesRibbon()
 		{

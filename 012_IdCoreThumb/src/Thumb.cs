@@ -88,6 +88,7 @@ namespace Id.Core.Thumb
         }
         private void tx_PageChanged(object sender, EventArgs e)
         {
+            SelectThumbPage(GetPageNumber1());
         }
         private void tx_MouseDown(object sender, MouseEventArgs e)
         {
@@ -147,7 +148,8 @@ namespace Id.Core.Thumb
 
             foreach (Control con in panel.Controls)
             {
-                TextControl myThumb = (TextControl)con;
+                // Each preview stands inside its own border panel.
+                TextControl myThumb = (TextControl)con.Controls[0];
                 if ((int)myThumb.Tag == page)
                 {
                    myThumb.BackColor = Color.Beige;
@@ -285,6 +287,7 @@ namespace Id.Core.Thumb
                     // The page number is kept in Tag, and selection and lookup match previews by
                     // this value.
                     oThumb.Tag = i;
+                    CreatePageLabel(oThumb);
                     oThumb.Parent = oPanel;
 
                     oThumb.Dock = DockStyle.Fill;
@@ -342,7 +345,7 @@ namespace Id.Core.Thumb
             TextControl myThumb = null;
             foreach (Control con in panel.Controls)
             {
-                TextControl thumb = (TextControl)con;
+                TextControl thumb = (TextControl)con.Controls[0];
 
                 if (Convert.ToInt32(thumb.Tag) == page)
                 {
