@@ -26,6 +26,7 @@ namespace TXTextControl
         private int inputPage = 1;
         private int zoomFactor = 100;
         private Point scrollLocation;
+        private int anchor;
 
         public event TextFieldEventHandler TextFieldClicked;
         public event TextFieldEventHandler TextFieldDoubleClicked;
@@ -386,9 +387,21 @@ namespace TXTextControl
             base.OnMouseDown(e);
             Focus();
             Select(PositionAt(e.Location), 0);
+            anchor = SelStart;
             TextField field = FieldAt(SelStart);
             if (field != null && TextFieldClicked != null)
                 TextFieldClicked(this, new TextFieldEventArgs(field));
+        }
+
+        /// <summary>Dragging with the left button selects from where the button went down.</summary>
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (e.Button == MouseButtons.Left)
+            {
+                int position = PositionAt(e.Location);
+                Select(Math.Min(anchor, position), Math.Abs(position - anchor));
+            }
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
