@@ -8,6 +8,9 @@ using Id.Core.IsqTextField;
 using TXTextControl;
 using Xunit;
 
+// The WinForms controls of all tests share Mono's one X11 driver, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>The stand-in editor, clicked as a user would: 8 pixels a character, 16 a line.</summary>
 public class ClickableTextControl : TextControl
 {
@@ -51,6 +54,28 @@ public class TextFieldTests
         tx.ClickAt(1);
         Assert.Equal(new[] { isq.GetTextFieldId(topic) }, clicked);
         Assert.Equal("hello", tx.Selection.Text);
+    }
+
+    [Fact]
+    public void EnteringAHyperlinkReportsItsTargetAndCancelKeepsTheSelection()
+    {
+        var tx = new TextControl { Text = "see " };
+        var isq = new IsqTextField(tx);
+        var entered = new List<IsqTextFieldEventArgs>();
+        isq.IsqTextFieldEntered += (s, e) => entered.Add(e);
+        var link = new HypertextLink("site", "http://localhost/");
+        Assert.True(tx.TextFields.Add(link));
+        tx.Select(link.Start, 0);
+        Assert.Equal("HyperLink", Assert.Single(entered).Type);
+        Assert.Equal("http://localhost/", entered[0].Url);
+
+        tx.Select(0, 0);
+        isq.Cancel = true;
+        isq.SelectIsqTextField(link);
+        Assert.Equal(0, tx.Selection.Length);
+        isq.Cancel = false;
+        isq.SelectIsqTextField(link);
+        Assert.Equal("site", tx.Selection.Text);
     }
 
     [Fact]
