@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Runtime.InteropServices.ComTypes;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using AxfenraVio;
 using AxtrzPFEdit;
@@ -38,6 +41,25 @@ public class InteropTests
 
         Assert.Throws<AxHost.InvalidActiveXStateException>(() => editor.Title);
         Assert.Throws<AxHost.InvalidActiveXStateException>(() => editor.FileNew());
+
+        var attached = new Recorder();
+        typeof(AxtrzPF).GetField("ocx", BindingFlags.NonPublic | BindingFlags.Instance)
+            .SetValue(editor, attached.GetTransparentProxy());
+        editor.CopyEx();
+        Assert.Equal("CopyEx", attached.Called.MethodName);
+        Assert.Same(Type.Missing, attached.Called.Args[0]);
+    }
+
+    /// <summary>Stands in for an attached diagram editor and keeps the last call it receives.</summary>
+    class Recorder : RealProxy
+    {
+        public IMethodCallMessage Called;
+        public Recorder() : base(typeof(trzPFEdit._trzPF)) { }
+        public override IMessage Invoke(IMessage msg)
+        {
+            Called = (IMethodCallMessage)msg;
+            return new ReturnMessage(null, Called.Args, Called.ArgCount, null, Called);
+        }
     }
 
     /// <summary>Stands in for the licence component's connection point for __galterenLic.</summary>

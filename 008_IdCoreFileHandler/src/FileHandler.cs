@@ -100,6 +100,9 @@ namespace Id.Core.FileHandler
 		}
 		public FileHandler(Form mainForm, TextControl textControl, string template)
 		{
+			m_mainForm				= mainForm;
+			m_TextControl			= textControl;
+			projectTemplate			= template;
 		}
 		/// <summary>
 		/// Sets the main form

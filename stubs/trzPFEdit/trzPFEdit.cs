@@ -1,6 +1,8 @@
 // Stand-in declarations for the trzPFEdit type library of the diagram editor ActiveX control, which
 // cannot be had here: the members that AxtrzPF and AxtrzPFEventMulticaster call, and nothing else.
 // The control itself is COM and does not run under Mono.
+using System.Runtime.InteropServices;
+
 namespace trzPFEdit
 {
     public interface _trzPF
@@ -104,7 +106,7 @@ namespace trzPFEdit
         void Cut();
         string FileOpenEx();
         bool ChooseFormulateType(string sID, string sText);
-        void CopyEx(ref object bUnSelected);
+        void CopyEx([Optional] ref object bUnSelected);
         void LoadFile(ref string sFile);
         string GetFormulateName();
         string ColorToHTML(int color);
@@ -141,7 +143,7 @@ namespace trzPFEdit
         void ZoomOut();
         VBA.Collection FormulateTypes(string data);
         void UpdateZoom(ref short izoom);
-        void RefreshNodes(ref object fromList, ref object click);
+        void RefreshNodes([Optional] ref object fromList, [Optional] ref object click);
         string GetTextDirections();
         VBA.Collection GetObjDirections();
         void ViewHelp();
