@@ -461,7 +461,7 @@ namespace Id.Core.FileHandler
 						  AddRecentFile(m_DocumentFileName);
 						  m_mainForm.Text = DocumentTitle;
 						  OnProjectFileFinished(projectData, 4, 4, 
-							  Properties.Resources.dlgSavedProject);
+							  Properties.Resources.loadedProject);
 						}
 					}
 
