@@ -39,11 +39,15 @@ public class FileHandlerTests
         Assert.Equal("First page\fSecond page", tx.Text);
         Assert.StartsWith("[untitled]-", form.Text);
         Assert.Equal("Loaded.", Assert.Single(finished).ProgressText);
+
+        Assert.NotNull(handler.FileName(System.Text.Encoding.ASCII.GetBytes(@"{\rtf1\ansi Other}")));
+        Assert.Equal("Other", tx.Text);
     }
 
     [Theory]
     [InlineData(".isp")]
     [InlineData(".ispx")]
+    [InlineData("")]
     public void SavedProjectOpensWithItsTextAndFields(string extension)
     {
         string file = TempFile(extension);
@@ -71,6 +75,7 @@ public class FileHandlerTests
         Assert.Contains("ISQ-1", field.Name);
         Assert.Equal(Path.GetFileName(file) + "-", opener.DocumentTitle.Substring(0, Path.GetFileName(file).Length + 1));
         Assert.Equal(new[] { file }, System.Linq.Enumerable.Cast<string>(opener.FileListMRU));
+        Assert.Equal(new[] { file }, System.Linq.Enumerable.Cast<string>(files));
         Assert.Single(opened);
 
         Assert.Null(opener.FileOpen(file));
@@ -160,8 +165,10 @@ public class FileHandlerTests
         Assert.Equal(2, tx.InputPosition.Page);
         Assert.Equal(1, selected);
 
+        var old = panel.Controls[0];
         tx.Select(tx.Text.Length, 0);
         tx.Selection.Text = "\ffour";
         Assert.Equal(4, panel.Controls.Count);
+        Assert.True(old.IsDisposed);
     }
 }

@@ -15,11 +15,11 @@ public class ProjectTests
     }
 
     [Fact]
-    public void TemplateSectionReturnsTheCDataTextOnlyWhenItComesFirst()
+    public void TemplateSectionReturnsTheCDataText()
     {
         var handler = new TemplateSectionHandler();
         Assert.Equal("{\\rtf1 x}", handler.Create(null, null, Section("<t><![CDATA[{\\rtf1 x}]]></t>")));
-        Assert.Equal("", handler.Create(null, null, Section("<t><!-- c --><![CDATA[x]]></t>")));
+        Assert.Equal("x", handler.Create(null, null, Section("<t>\n  <!-- c --><![CDATA[x]]></t>")));
     }
 
     static string TempFile(string extension)
@@ -49,6 +49,7 @@ public class ProjectTests
         Assert.Equal("title", project.Title);
         Assert.Equal("rtf", project.Format);
         Assert.Equal("a < b & c", project.Content.Value);
+        Assert.Equal("a < b & c", project.Rtf);
         Assert.Equal("idea", project.Ideas[0].Name);
         Assert.Equal("u2", project.Formulators[0].Url);
         if (!zipped)

@@ -125,11 +125,56 @@ public class TextFieldTests
         diagrams.SelectDiagram("DGR-2");
         Assert.Equal("second", tx.Selection.Text);
         Assert.Empty(handled);
+        diagrams.SelectDiagram("DGR-9");
+        Assert.Equal("second", tx.Selection.Text);
 
         tx.Select(0, 0);
         diagrams.SelectDiagram(second);
         Assert.Equal("second", tx.Selection.Text);
         Assert.Equal(new[] { "DGR-2" }, handled);
+
+        tx.ScrollLocation = Point.Empty;
+        var other = new TextControl { Text = "\n\n\n\n\n" };
+        var third = AddField(other, "diagram", "DGR-3", "third");
+        diagrams.SelectDiagram(third, other);
+        Assert.Equal(5 * 240, other.ScrollLocation.Y);
+        other.ScrollLocation = Point.Empty;
+        diagrams.SelectDiagram(third, other, true);
+        Assert.Equal(5 * 240, other.ScrollLocation.Y);
+        Assert.Equal(0, tx.ScrollLocation.Y);
+    }
+
+    class CreatedFields : Id.Core.BaseTextField.BaseTextField
+    {
+        public readonly List<string> Ids = new List<string>();
+
+        public CreatedFields(TextControl tx) : base(tx)
+        {
+            BaseTextFieldCreated += (s, e) => Ids.Add(e.Id);
+        }
+
+        public void Create(string type)
+        {
+            CreateTextField(type);
+        }
+    }
+
+    [Fact]
+    public void CreatedFieldsAreReportedWithTheirOwnIds()
+    {
+        var tx = new TextControl { Text = "a b c" };
+        var fields = new CreatedFields(tx);
+        tx.Select(0, 1);
+        fields.Create("topic");
+        System.Threading.Thread.Sleep(2);
+        tx.Select(2, 1);
+        fields.Create("topic");
+        tx.Select(4, 1);
+        fields.Create("direction");
+        Assert.Equal(3, fields.Ids.Count);
+        Assert.StartsWith("ISQ-", fields.Ids[0]);
+        Assert.NotEqual(fields.Ids[0], fields.Ids[1]);
+        Assert.StartsWith("DIR-", fields.Ids[2]);
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using System.Configuration;
+using System.Linq;
 using System.Xml;
 
 namespace Id.Core.ConfigHandler
@@ -12,9 +13,8 @@ namespace Id.Core.ConfigHandler
         {
             var param = string.Empty;
 
-            // Only the first child is examined; whitespace or a comment before the CDATA block
-            // makes the result an empty string.
-            var node = section.ChildNodes[0];
+            // The first CDATA block is taken, so whitespace or a comment may come before it.
+            var node = section.ChildNodes.OfType<XmlCDataSection>().FirstOrDefault();
 
             if (node is XmlCDataSection)
             {

@@ -264,6 +264,7 @@ namespace Id.Core.BaseTextField
             this.tx.TextFieldClicked += new TextFieldEventHandler(tx_TextFieldClicked);
             this.tx.TextFieldDoubleClicked += new TextFieldEventHandler(tx_TextFieldDoubleClicked);
             this.tx.TextFieldEntered += new TextFieldEventHandler(tx_TextFieldEntered);
+            this.tx.TextFieldCreated += new TextFieldEventHandler(tx_TextFieldCreated);
             this.tx.MouseMove += new MouseEventHandler(tx_MouseMove);
 
 
@@ -653,12 +654,15 @@ namespace Id.Core.BaseTextField
             this.tx.Selection.Text = "";
 
             // Add returns false when the field cannot be inserted, for example at a position
-            // inside another field. The TopMost owner form keeps the message above other windows.
+            // inside another field; the removed text is then put back. The TopMost owner form
+            // keeps the message above other windows.
             if (!this.tx.TextFields.Add(field1))
             {                
+                this.tx.Selection.Text = field1.Text;
                 Form f = new Form();
                 f.TopMost = true;
                 MessageBox.Show(f, "Could not insert a bookmark. The cursor is probably inside a text field.");
+                f.Dispose();
             }
         }
         #endregion
@@ -715,12 +719,13 @@ namespace Id.Core.BaseTextField
                     break;
                 case "direction":
                     prefix = "DIR-";
+                    id = prefix + DateTime.Now.ToString("MMddyyhhmmssffff");
                     break;
                 case "topic":
                     prefix = "ISQ-";
-                    // This gives "ISQ-" plus 10 digits with minute resolution, so two topics
-                    // created in the same minute get the same id.
-                    id = prefix + DateTime.Now.ToString("MMddyyhhmm");
+                    // Like diagrams, to a ten-thousandth of a second, so that topics created in
+                    // the same minute get different ids.
+                    id = prefix + DateTime.Now.ToString("MMddyyhhmmssffff");
                     break;
                 case "idea":
                 default:
@@ -824,6 +829,7 @@ namespace Id.Core.BaseTextField
                 Form f = new Form();
                 f.TopMost = true;
                 MessageBox.Show(f, e.Message);
+                f.Dispose();
             }
             finally
             {

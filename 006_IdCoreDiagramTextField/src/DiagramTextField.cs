@@ -123,8 +123,7 @@ namespace Id.Core.DiagramTextField
         /// <param name="id">The id of diagram to select.</param>
         public void SelectDiagram(string id)
         {
-            // This empty field is used only when no id matches, so its text length sets the
-            // selection length.
+            // Replaced by the field whose id matches.
             TextField textField = new TextField();
             int tfStart = -1;
 
@@ -140,11 +139,14 @@ namespace Id.Core.DiagramTextField
                 }
             }
 
-            // When no field matches, tfStart stays -1 so the selection start becomes -2, and
-            // textField is the blank instance created above, so its Text length is used.
-            this.tx.Selection.Start = tfStart - 1;
-            this.scrollToTextPosition(this.tx.Selection.Start);
-            this.tx.Selection.Length = textField.Text.Length;
+            // When no field matches, tfStart stays -1 and the selection and the view stay as
+            // they are.
+            if (tfStart > -1)
+            {
+                this.tx.Selection.Start = tfStart - 1;
+                this.scrollToTextPosition(this.tx, this.tx.Selection.Start);
+                this.tx.Selection.Length = textField.Text.Length;
+            }
         }
 
         /// <summary>
@@ -175,7 +177,7 @@ namespace Id.Core.DiagramTextField
                 // Selection starts one position before the field's Start, and its length comes
                 // from the passed field's text rather than the matched one.
                 this.tx.Selection.Start = tfStart - 1;
-                this.scrollToTextPosition(this.tx.Selection.Start);
+                this.scrollToTextPosition(this.tx, this.tx.Selection.Start);
                 this.tx.Selection.Length = dgr.Text.Length;
 
                 // DiagramEventHandled is raised only when a field with the same Name was found.
@@ -190,8 +192,7 @@ namespace Id.Core.DiagramTextField
         /// <param name="txc">The text control containing the diagram.</param>
         public void SelectDiagram(TextField dgr, TextControl txc)
         {
-            // Only the search and the selection use txc; scrolling always acts on the control held
-            // in this.tx.
+            // The search, the selection and the scrolling all act on txc.
             this.ReadXmlNode(dgr);
 
             int tfStart = -1;
@@ -208,7 +209,7 @@ namespace Id.Core.DiagramTextField
             if (tfStart > -1)
             {
                 txc.Selection.Start = tfStart - 1;
-                this.scrollToTextPosition(txc.Selection.Start);
+                this.scrollToTextPosition(txc, txc.Selection.Start);
                 txc.Selection.Length = dgr.Text.Length;
 
                 this.OnDiagramEventHandled(dgr);
@@ -243,7 +244,7 @@ namespace Id.Core.DiagramTextField
                 // With scroll false, the selection changes but the view stays where it is.
                 if (scroll)
                 {
-                    this.scrollToTextPosition(txc.Selection.Start);
+                    this.scrollToTextPosition(txc, txc.Selection.Start);
                 }
 
                 txc.Selection.Length = dgr.Text.Length;
@@ -278,7 +279,7 @@ namespace Id.Core.DiagramTextField
 
                 if (scroll)
                 {
-                    this.scrollToTextPosition(this.tx.Selection.Start);
+                    this.scrollToTextPosition(this.tx, this.tx.Selection.Start);
                 }
 
                 this.tx.Selection.Length = dgr.Text.Length;
@@ -321,27 +322,28 @@ namespace Id.Core.DiagramTextField
         /// <summary>
         /// Scroll to specific position in the text control.
         /// </summary>
+        /// <param name="tx">The text control to scroll</param>
         /// <param name="textPosition">Old textfield position</param>
-        private void scrollToTextPosition(int textPosition)
+        private void scrollToTextPosition(TextControl tx, int textPosition)
         {
-            Point p = this.tx.ScrollLocation;
+            Point p = tx.ScrollLocation;
 
             // The character after the selection start is read, so the position plus one must lie
             // within TextChars; otherwise the view scrolls to the last line instead.
-            if (!(textPosition + 1 > this.tx.TextChars.Count))
+            if (!(textPosition + 1 > tx.TextChars.Count))
             {
                 // Only the vertical offset of that character is kept; the horizontal scroll is
                 // reset to zero.
-                p = new Point(0, this.tx.TextChars[textPosition + 1].Bounds.Y);
+                p = new Point(0, tx.TextChars[textPosition + 1].Bounds.Y);
             }
             else
             {
                 // Lines is indexed with its own Count, which addresses the last line only if that
                 // collection is one-based.
-                p = new Point(0, this.tx.Lines[this.tx.Lines.Count].TextBounds.Y);
+                p = new Point(0, tx.Lines[tx.Lines.Count].TextBounds.Y);
             }
 
-            this.tx.ScrollLocation = p;
+            tx.ScrollLocation = p;
         }
 
         /// <summary>

@@ -92,6 +92,7 @@ namespace Id.Core.FileHandler
 			string template, StringCollection fileList, int maxFiles, string filesFilter1, string filesFilter2)
 		{
 			this.filesFilter1		= filesFilter1;
+			filesFilters			= filesFilter2;
 			m_mainForm				= mainForm;
 			FileList				= fileList;
 			this.maxFiles			= maxFiles;
@@ -273,8 +274,7 @@ namespace Id.Core.FileHandler
 			}
 			get
 			{
-				// Every read of this property first drops paths whose files no longer exist, and
-				// it swaps in a new collection instance.
+				// Every read of this property first drops paths whose files no longer exist.
 				CheckFiles();
 				return FileList;
 			}
@@ -382,6 +382,7 @@ namespace Id.Core.FileHandler
 		public Project FileName(byte[] arrTemplate)
 		{
 			byte[] bTemplate = arrTemplate;
+			projectTemplate = Encoding.UTF8.GetString(bTemplate);
 			Project projectData = null;
 			projectData = LoadProject();
 			if(projectData != null)
@@ -401,11 +402,9 @@ namespace Id.Core.FileHandler
 		{
 			string extension = Path.GetExtension(filename);
 			// The last character of the extension picks the storage form: ".abcx" is read as a
-			// compressed archive, ".abc" as plain XML. The test is case-sensitive, so ".ABCX"
-			// counts as plain. A file name without an extension makes Substring throw here,
-			// outside any try block.
-			compress = (extension.Substring(extension.Length-1,1) == "x" 
-				? true: false);
+			// compressed archive, ".abc" or no extension as plain XML. The test is
+			// case-sensitive, so ".ABCX" counts as plain.
+			compress = extension.EndsWith("x", StringComparison.Ordinal);
 			Project projectData = null;
 			// Opening the file that is already current returns null without loading anything or
 			// raising any event, so callers cannot tell this apart from a failed load by the
@@ -447,10 +446,8 @@ namespace Id.Core.FileHandler
 				{
 					filename = openFileDialog.FileName;
 					string extension = Path.GetExtension(filename);
-					// The same extension rule as FileOpen(string) applies, and the same exception
-					// occurs for a name without an extension.
-					compress = (extension.Substring(extension.Length-1,1) == "x" 
-						? true: false);
+					// The same extension rule as FileOpen(string) applies.
+					compress = extension.EndsWith("x", StringComparison.Ordinal);
 					if (m_DocumentFileName!=filename)
 					{
 						projectData = LoadProject(filename);
@@ -473,6 +470,7 @@ namespace Id.Core.FileHandler
 				form.TopMost	= true;
 				MessageBox.Show(form, ex.Message, Properties.Resources.errLoadProject,
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
+				form.Dispose();
 				projectData = null;
 			}
 			return projectData;
@@ -535,8 +533,7 @@ namespace Id.Core.FileHandler
 				//* Load RTF text
 				//*
 				string extension = Path.GetExtension(filename);
-				compress = (extension.Substring(extension.Length-1,1) == "x" 
-					? true: false);
+				compress = extension.EndsWith("x", StringComparison.Ordinal);
 				// compress has to be set before Read, because it decides whether the file is
 				// unzipped through ZIP_ENTRY or parsed directly.
 				projectData = XRM.Read(filename, compress);
@@ -567,6 +564,7 @@ namespace Id.Core.FileHandler
 				form.TopMost	= true;
 				MessageBox.Show(form, ex.Message, Application.ProductName + ":" + error.ToString(),
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
+				form.Dispose();
 				// A failed load still raises Finished, so listeners can reset progress displays.
 				// The method then returns null and does not rethrow.
 				OnProjectFileFinished(3, 4, Properties.Resources.errLoadProject, error, "open", filename);
@@ -622,8 +620,7 @@ namespace Id.Core.FileHandler
 				//* Save project entire including data and RTF text. 
 				//*
 				string extension = Path.GetExtension(filename);
-				compress = (extension.Substring(extension.Length-1,1) == "x" 
-					? true: false);
+				compress = extension.EndsWith("x", StringComparison.Ordinal);
 				// A return of 0 means success. Any other value is passed up unchanged as the error
 				// code.
 				result = XRM.Save(filename, compress);
@@ -842,9 +839,8 @@ namespace Id.Core.FileHandler
 
 		private void CheckFiles()
 		{
-			// The filtered result replaces FileList with a new collection after the old one is
-			// cleared. The collection handed to the constructor therefore ends up empty and no
-			// longer linked to this handler.
+			// The filtered paths are put back into the same collection, so the one handed to the
+			// constructor stays linked to this handler.
 			StringCollection checkFiles = new StringCollection();
 			for (var i = 0; i < FileList.Count; i++)
 			{
@@ -855,7 +851,10 @@ namespace Id.Core.FileHandler
 			}
 
 			FileList.Clear();
-			FileList = checkFiles;
+			foreach (string file in checkFiles)
+			{
+				FileList.Add(file);
+			}
 		}
 
 		/// <summary>

@@ -57,7 +57,8 @@ namespace Id.Core.IsqTextField
 
         private void IsqTextField_BaseTextFieldClicked(object sender, BaseTextFieldEventArgs e)
         {
-            OnIsqTextFieldClicked(e);
+            if (e.Type == BaseTextField.BaseTextField.TextFieldType.Topic.ToString().ToLower() || e.Type == BaseTextField.BaseTextField.TextFieldType.HyperLink.ToString())
+                OnIsqTextFieldClicked(e);
         }
 
         private void OnIsqTextFieldDoubleClicked(BaseTextFieldEventArgs e)

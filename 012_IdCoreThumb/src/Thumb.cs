@@ -196,7 +196,14 @@ namespace Id.Core.Thumb
             // original start is kept here and restored once the loop is done.
             int OldStart = tx.Selection.Start;
 
+            // The old previews are disposed, with their panels, labels and tooltips.
+            Control[] oldPanels = new Control[panel.Controls.Count];
+            panel.Controls.CopyTo(oldPanels, 0);
             panel.Controls.Clear();
+            foreach (Control oldPanel in oldPanels)
+            {
+                oldPanel.Dispose();
+            }
 
 
             try
@@ -215,6 +222,7 @@ namespace Id.Core.Thumb
 
                     ToolTip oToolTip1 = new ToolTip();
                     oToolTip1.SetToolTip(oThumb, i.ToString());
+                    oThumb.Disposed += (sender, e) => oToolTip1.Dispose();
 
                     // Pages and lines in InputPosition start at 1, so this is the first character
                     // of page i.
@@ -315,6 +323,7 @@ namespace Id.Core.Thumb
                 // windows.
                 var msgBox = new System.Windows.Forms.Form { TopMost = true };
                 MessageBox.Show(msgBox, ex.Message, System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                msgBox.Dispose();
                 // A failure part way through leaves no partial set of previews behind.
                 panel.Controls.Clear();
             }

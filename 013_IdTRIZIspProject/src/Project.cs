@@ -75,6 +75,7 @@ namespace Id.TRIZ.IspProject
 			set
 			{
 				content = value.Value;
+				rtf = content;
 			}
 		}
 

@@ -31,6 +31,7 @@ namespace TXTextControl
         public event TextFieldEventHandler TextFieldClicked;
         public event TextFieldEventHandler TextFieldDoubleClicked;
         public event TextFieldEventHandler TextFieldEntered;
+        public event TextFieldEventHandler TextFieldCreated;
         public event EventHandler Changed;
         public event EventHandler PageChanged;
 
@@ -264,6 +265,8 @@ namespace TXTextControl
             Edit(position, 0, fieldText, null);
             Attach(field, position, fieldText.Length);
             Edited(position + fieldText.Length);
+            if (TextFieldCreated != null)
+                TextFieldCreated(this, new TextFieldEventArgs(field));
             return true;
         }
 
