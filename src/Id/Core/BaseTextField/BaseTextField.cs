@@ -315,12 +315,12 @@ namespace Id.Core.BaseTextField
 
         private void tx_TextFieldEntered(object sender, TextFieldEventArgs e)
         {
-            Type typeName = ((TextField)e.TextField).GetType();
+            Type fieldType = ((TextField)e.TextField).GetType();
             // The switch below matches the exact runtime type name. A subclass of HypertextLink or
             // TextField reports its own name, goes to default and raises no event.
-            if (typeName.Name != null)
+            if (fieldType.Name != null)
             {
-                switch (typeName.Name)
+                switch (fieldType.Name)
                 {
                     case "HypertextLink":
                         // Only url and type are refreshed for a hyperlink. Id and name are
@@ -354,8 +354,8 @@ namespace Id.Core.BaseTextField
        
         private void tx_TextFieldDoubleClicked(object sender, TextFieldEventArgs e)
         {
-            Type typeName = ((TextField)e.TextField).GetType();
-            if (typeName.Name != null)
+            Type fieldType = ((TextField)e.TextField).GetType();
+            if (fieldType.Name != null)
             {
                 // A field starting at position 0 is ignored entirely. Start - 1 maps the field's
                 // start to the selection position used below.
@@ -363,7 +363,7 @@ namespace Id.Core.BaseTextField
                 {
                     // Hyperlinks are not read here, so url and type keep the values of the last
                     // field read.
-                    if (typeName.Name != "HypertextLink")
+                    if (fieldType.Name != "HypertextLink")
                     {
                         this.ReadXmlNode(e.TextField);
                     }
@@ -381,10 +381,10 @@ namespace Id.Core.BaseTextField
 
         private void tx_TextFieldClicked(object sender, TextFieldEventArgs e)
         {
-            Type typeName = ((TextField)e.TextField).GetType();
-            if (typeName.Name != null)
+            Type fieldType = ((TextField)e.TextField).GetType();
+            if (fieldType.Name != null)
             {
-                switch (typeName.Name)
+                switch (fieldType.Name)
                 {
                     case "HypertextLink":
                         HypertextLink webfield = (HypertextLink)e.TextField;
@@ -644,10 +644,10 @@ namespace Id.Core.BaseTextField
         #region Create and add a TextField
         private void AddTextField()
         {
-            TextField field1 = new TextField();
-            field1.Name = this.xmlNode;
-            field1.Text = this.text;
-            field1.Editable = false;
+            TextField field = new TextField();
+            field.Name = this.xmlNode;
+            field.Text = this.text;
+            field.Editable = false;
 
             // The current selection is removed first, so the field replaces it rather than being
             // inserted beside it.
@@ -656,9 +656,9 @@ namespace Id.Core.BaseTextField
             // Add returns false when the field cannot be inserted, for example at a position
             // inside another field; the removed text is then put back. The TopMost owner form
             // keeps the message above other windows.
-            if (!this.tx.TextFields.Add(field1))
+            if (!this.tx.TextFields.Add(field))
             {                
-                this.tx.Selection.Text = field1.Text;
+                this.tx.Selection.Text = field.Text;
                 Form f = new Form();
                 f.TopMost = true;
                 MessageBox.Show(f, "Could not insert a bookmark. The cursor is probably inside a text field.");

@@ -7,8 +7,7 @@ using System.Collections.Specialized;
 using TXTextControl;
 
 using Id.TRIZ.IspProject;
-using I = Id.Core.IdObjects.IdObj;
-using Q = Id.Core.ProjectXMLSerializer;
+using IdObj = Id.Core.IdObjects.IdObj;
 
 namespace Id.Core.FileHandler
 {
@@ -30,7 +29,7 @@ namespace Id.Core.FileHandler
 		private int						maxFiles     = 0;
 		private CssSaveMode				m_CSSSaveMode;
 		private string					projectTemplate	= string.Empty;
-		private string                  filesFilter1 = string.Empty;
+		private string                  filesFilter  = string.Empty;
 		private string					filesFilters = string.Empty;
 		private int						filterIndex  = 1;
 		private bool					compress = true;
@@ -81,7 +80,7 @@ namespace Id.Core.FileHandler
 		public FileHandler(Form mainForm, TextControl textControl, 
 			string template, StringCollection fileList, int maxFiles, string filesFilter)
 		{
-			filesFilter1			= filesFilter;
+			this.filesFilter		= filesFilter;
 			m_mainForm				= mainForm;
 			FileList				= fileList;
 			this.maxFiles			= maxFiles;
@@ -91,7 +90,7 @@ namespace Id.Core.FileHandler
 		public FileHandler(Form mainForm, TextControl textControl, 
 			string template, StringCollection fileList, int maxFiles, string filesFilter1, string filesFilter2)
 		{
-			this.filesFilter1		= filesFilter1;
+			this.filesFilter		= filesFilter1;
 			filesFilters			= filesFilter2;
 			m_mainForm				= mainForm;
 			FileList				= fileList;
@@ -228,11 +227,11 @@ namespace Id.Core.FileHandler
 		{
 			set 
 			{
-				filesFilter1 = value;
+				filesFilter = value;
 			}
 			get
 			{
-				return filesFilter1;
+				return filesFilter;
 			}
 		}
 
@@ -436,7 +435,7 @@ namespace Id.Core.FileHandler
 				OpenFileDialog	openFileDialog		= new OpenFileDialog();
 				openFileDialog.Filter				= FilesFilters;
 				openFileDialog.Title				= Properties.Resources.dlgOpenProject;
-				openFileDialog.DefaultExt = filesFilter1;
+				openFileDialog.DefaultExt = filesFilter;
 				// FilterIndex is 1-based, as the dialog expects, and selects the entry in
 				// FilesFilters.
 				openFileDialog.FilterIndex			= filterIndex;
@@ -504,8 +503,8 @@ namespace Id.Core.FileHandler
 			}
 			// The new project stores the template text itself as its content, with an empty name
 			// and empty idea and formulator collections.
-			Project projectData = new Project(string.Empty, projectTemplate, new IdObjects.IdObj.IdeaCollection(),
-				new IdObjects.IdObj.PfCollection(), contentFormat);
+			Project projectData = new Project(string.Empty, projectTemplate, new IdObj.IdeaCollection(),
+				new IdObj.PfCollection(), contentFormat);
 			return projectData;
 		}
 		private string GetContentFormat()
@@ -522,8 +521,8 @@ namespace Id.Core.FileHandler
 			{
 				OnProjectFileStart(1, 4, Properties.Resources.loadProjectStatusCreate);
 				Project projectData = null;
-				Q.ProjectXMLSerializer XRM = new Q.ProjectXMLSerializer();
-				XRM.ZipEntry = ZIP_ENTRY;
+				ProjectXMLSerializer.ProjectXMLSerializer serializer = new ProjectXMLSerializer.ProjectXMLSerializer();
+				serializer.ZipEntry = ZIP_ENTRY;
 				//*
 				//* Parse XML for project data
 				//*
@@ -536,7 +535,7 @@ namespace Id.Core.FileHandler
 				compress = extension.EndsWith("x", StringComparison.Ordinal);
 				// compress has to be set before Read, because it decides whether the file is
 				// unzipped through ZIP_ENTRY or parsed directly.
-				projectData = XRM.Read(filename, compress);
+				projectData = serializer.Read(filename, compress);
 
 				if (projectData != null)
 				{
@@ -589,7 +588,7 @@ namespace Id.Core.FileHandler
 		/// <returns>
 		/// Returns 0 if SUCCEEDED or exception code if FAILED.
 		/// </returns>
-		private int SaveProject(string filename, I.IdeaCollection ideas, I.PfCollection formulators)
+		private int SaveProject(string filename, IdObj.IdeaCollection ideas, IdObj.PfCollection formulators)
 		{
 			int result = 0;
 			StringBuilder error = new StringBuilder();
@@ -611,9 +610,9 @@ namespace Id.Core.FileHandler
 
 				// Store project data in XML
 				//
-				Q.ProjectXMLSerializer XRM = new Q.ProjectXMLSerializer("IPS PROJECT", strRtfText, ideas, formulators, GetContentFormat());
-				XRM.ZipFile = filename;
-				XRM.ZipEntry = ZIP_ENTRY;
+				ProjectXMLSerializer.ProjectXMLSerializer serializer = new ProjectXMLSerializer.ProjectXMLSerializer("IPS PROJECT", strRtfText, ideas, formulators, GetContentFormat());
+				serializer.ZipFile = filename;
+				serializer.ZipEntry = ZIP_ENTRY;
 				
 				OnProjectFileProgress(3, 4, Properties.Resources.saveProjectWriting);
 				//*
@@ -623,7 +622,7 @@ namespace Id.Core.FileHandler
 				compress = extension.EndsWith("x", StringComparison.Ordinal);
 				// A return of 0 means success. Any other value is passed up unchanged as the error
 				// code.
-				result = XRM.Save(filename, compress);
+				result = serializer.Save(filename, compress);
 				
 			}
 
@@ -640,7 +639,7 @@ namespace Id.Core.FileHandler
 		/// <summary>
 		/// Menu Item File Save
 		/// </summary>
-		public void FileSave(I.IdeaCollection ideas, I.PfCollection formulators)
+		public void FileSave(IdObj.IdeaCollection ideas, IdObj.PfCollection formulators)
 		{
 			int result = 0;
 			string fileName = string.Empty;
@@ -685,12 +684,12 @@ namespace Id.Core.FileHandler
 		/// <summary>
 		/// Menu Item File SaveAs
 		/// </summary>
-		public void FileSaveAs(I.IdeaCollection ideas, I.PfCollection formulators)
+		public void FileSaveAs(IdObj.IdeaCollection ideas, IdObj.PfCollection formulators)
 		{
 			int result = 0;
 			// Setup the Save File Dialog and show it.
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
-			saveFileDialog.Filter = filesFilter1;
+			saveFileDialog.Filter = filesFilter;
 			saveFileDialog.Title = Properties.Resources.dlgSaveProject;
 
 			if (m_DocumentFileName!="")

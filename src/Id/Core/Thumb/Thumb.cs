@@ -88,7 +88,7 @@ namespace Id.Core.Thumb
         }
         private void tx_PageChanged(object sender, EventArgs e)
         {
-            SelectThumbPage(GetPageNumber1());
+            SelectThumbPage(GetCurrentPageNumber());
         }
         private void tx_MouseDown(object sender, MouseEventArgs e)
         {
@@ -175,7 +175,7 @@ namespace Id.Core.Thumb
             pageLabel.BringToFront();
 
         }
-        private int GetPageNumber1()
+        private int GetCurrentPageNumber()
         {
             return this.tx.Lines.GetItem(this.tx.InputPosition.TextPosition).Page;
         }
@@ -194,7 +194,7 @@ namespace Id.Core.Thumb
 
             // The editor's caret is moved page by page while the previews are built, so the
             // original start is kept here and restored once the loop is done.
-            int OldStart = tx.Selection.Start;
+            int oldStart = tx.Selection.Start;
 
             // The old previews are disposed, with their panels, labels and tooltips.
             Control[] oldPanels = new Control[panel.Controls.Count];
@@ -220,9 +220,9 @@ namespace Id.Core.Thumb
                     TextControl oThumb = new TextControl();
                     Panel oPanel = new Panel();
 
-                    ToolTip oToolTip1 = new ToolTip();
-                    oToolTip1.SetToolTip(oThumb, i.ToString());
-                    oThumb.Disposed += (sender, e) => oToolTip1.Dispose();
+                    ToolTip oToolTip = new ToolTip();
+                    oToolTip.SetToolTip(oThumb, i.ToString());
+                    oThumb.Disposed += (sender, e) => oToolTip.Dispose();
 
                     // Pages and lines in InputPosition start at 1, so this is the first character
                     // of page i.
@@ -321,16 +321,16 @@ namespace Id.Core.Thumb
             {
                 // The invisible top-most form is the owner, so the message box appears above other
                 // windows.
-                var msgBox = new System.Windows.Forms.Form { TopMost = true };
-                MessageBox.Show(msgBox, ex.Message, System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                msgBox.Dispose();
+                var owner = new System.Windows.Forms.Form { TopMost = true };
+                MessageBox.Show(owner, ex.Message, System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                owner.Dispose();
                 // A failure part way through leaves no partial set of previews behind.
                 panel.Controls.Clear();
             }
 
             // Runs after both success and failure, so the caret always ends at its earlier start
             // with nothing selected.
-            tx.Selection.Start = OldStart;
+            tx.Selection.Start = oldStart;
             tx.Selection.Length = 0;
             tx.Focus();
         }
