@@ -315,7 +315,7 @@ namespace Id.Core.BaseTextField
 
         private void tx_TextFieldEntered(object sender, TextFieldEventArgs e)
         {
-            Type fieldType = ((TextField)e.TextField).GetType();
+            Type fieldType = e.TextField.GetType();
             // The switch below matches the exact runtime type name. A subclass of HypertextLink or
             // TextField reports its own name, goes to default and raises no event.
             if (fieldType.Name != null)
@@ -354,7 +354,7 @@ namespace Id.Core.BaseTextField
        
         private void tx_TextFieldDoubleClicked(object sender, TextFieldEventArgs e)
         {
-            Type fieldType = ((TextField)e.TextField).GetType();
+            Type fieldType = e.TextField.GetType();
             if (fieldType.Name != null)
             {
                 // A field starting at position 0 is ignored entirely. Start - 1 maps the field's
@@ -381,7 +381,7 @@ namespace Id.Core.BaseTextField
 
         private void tx_TextFieldClicked(object sender, TextFieldEventArgs e)
         {
-            Type fieldType = ((TextField)e.TextField).GetType();
+            Type fieldType = e.TextField.GetType();
             if (fieldType.Name != null)
             {
                 switch (fieldType.Name)
@@ -510,7 +510,7 @@ namespace Id.Core.BaseTextField
             // string.
             if (owner != null)
             {
-                return owner.ToString();
+                return owner;
             }
             else
             {

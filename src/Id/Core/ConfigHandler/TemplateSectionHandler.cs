@@ -16,10 +16,9 @@ namespace Id.Core.ConfigHandler
             // The first CDATA block is taken, so whitespace or a comment may come before it.
             var node = section.ChildNodes.OfType<XmlCDataSection>().FirstOrDefault();
 
-            if (node is XmlCDataSection)
+            if (node != null)
             {
-                var cdata = (node as XmlCDataSection);
-                param = cdata.Value;
+                param = node.Value;
             }
 
             return param;

@@ -392,21 +392,14 @@ namespace Id.Core.DiagramTextField
 
         public string GetPfName(TextField textField)
         {
-            string value = string.Empty;
-            // Returns whatever GetTextFieldAttribValue returns for the name attribute; the
-            // empty-string initial value is always overwritten.
-            value = this.GetTextFieldAttribValue(textField, "name");
-
-            return value;
+            // Returns whatever GetTextFieldAttribValue returns for the name attribute.
+            return this.GetTextFieldAttribValue(textField, "name");
         }
 
         public string GetPfUrl(TextField textField)
         {
-            string value = string.Empty;
             // Reads the url attribute the same way GetPfName reads name.
-            value = this.GetTextFieldAttribValue(textField, "url");
-
-            return value;
+            return this.GetTextFieldAttribValue(textField, "url");
         }
     }
 }

@@ -148,7 +148,7 @@ namespace Id.Core.FileHandler
 				// "[untitled]-Product".
 				if (m_DocumentFileName != "")
 				{
-					return Path.GetFileName(m_DocumentFileName) + "-" + m_mainForm.ProductName.ToString();
+					return Path.GetFileName(m_DocumentFileName) + "-" + m_mainForm.ProductName;
 				}
 				else
 				{
@@ -337,8 +337,7 @@ namespace Id.Core.FileHandler
 		/// <returns></returns>
 		public Project FileNew()
 		{
-			Project projectData = null;
-			projectData = LoadProject();
+			Project projectData = LoadProject();
 			if(projectData != null)
 			{
 				m_DocumentFileName = "";
@@ -360,8 +359,7 @@ namespace Id.Core.FileHandler
 		public Project FileNew(string template)
 		{
 			projectTemplate = template;
-			Project projectData = null;
-			projectData = LoadProject();
+			Project projectData = LoadProject();
 			if(projectData != null)
 			{
 				m_DocumentFileName = "";
@@ -380,10 +378,8 @@ namespace Id.Core.FileHandler
 		/// <returns></returns>
 		public Project FileName(byte[] arrTemplate)
 		{
-			byte[] bTemplate = arrTemplate;
-			projectTemplate = Encoding.UTF8.GetString(bTemplate);
-			Project projectData = null;
-			projectData = LoadProject();
+			projectTemplate = Encoding.UTF8.GetString(arrTemplate);
+			Project projectData = LoadProject();
 			if(projectData != null)
 			{
 				m_DocumentFileName = "";
@@ -549,8 +545,7 @@ namespace Id.Core.FileHandler
 				{
 					// A null result from Read is turned into an exception so it goes through the
 					// same error report and Finished event as any other failure.
-					IOException ex = new IOException();
-					throw ex;
+					throw new IOException();
 				}
 				return projectData;
 			}
@@ -591,7 +586,6 @@ namespace Id.Core.FileHandler
 		private int SaveProject(string filename, IdObj.IdeaCollection ideas, IdObj.PfCollection formulators)
 		{
 			int result = 0;
-			StringBuilder error = new StringBuilder();
 			try
 			{
 				OnProjectFileStart(1, 4, Properties.Resources.loadProjectStatusCreate);

@@ -147,7 +147,6 @@ namespace Id.Core.ProjectXMLSerializer
             catch (Exception exception)
             {
                 returnValue = System.Runtime.InteropServices.Marshal.GetHRForException(exception);
-                exception = exception.InnerException;
             }
 
             return returnValue;
@@ -161,12 +160,9 @@ namespace Id.Core.ProjectXMLSerializer
         {
             try
             {
-                Project p = new Project();
                 Zipper zipper = new Zipper();
 
-                p = (Project)zipper.UnZip(zipfile, zipentry, deserializer);
-
-                return p;
+                return (Project)zipper.UnZip(zipfile, zipentry, deserializer);
             }
             catch (Exception exception)
             {

@@ -75,7 +75,7 @@ namespace Id.Core.Thumb
             // The label text is the page number set from the preview's Tag, so it can be parsed
             // back to find that page.
             TextControl myThumb = GetThumb(Convert.ToInt32(pageLabel.Text));
-            if ((myThumb) != null)
+            if (myThumb != null)
             {
                ClearColorPages();
                SelectDocPage(myThumb);
@@ -226,16 +226,14 @@ namespace Id.Core.Thumb
 
                     // Pages and lines in InputPosition start at 1, so this is the first character
                     // of page i.
-                    InputPosition ip = new InputPosition(i, 1, 0);
-                    tx.InputPosition = ip;
+                    tx.InputPosition = new InputPosition(i, 1, 0);
 
                     int pageStart = tx.InputPosition.TextPosition;
 
                     if (tx.Pages > i)
                     {
 
-                        InputPosition ip2 = new InputPosition(i + 1, 1, 0);
-                        tx.InputPosition = ip2;
+                        tx.InputPosition = new InputPosition(i + 1, 1, 0);
 
                         // Moving the input position to the start of the next page moves the
                         // selection start there, so one less is taken as this page's end. If the
